@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+
+namespace GALREVAN.SearchService.Business;
+
+public class DefaultGlobalSearchIndexer : IGlobalSearchIndexer
+{
+    private readonly IEnumerable<ISearchIndexer> _searchIndexers;
+    private readonly ILogger<DefaultGlobalSearchIndexer> _logger;
+
+    public DefaultGlobalSearchIndexer(IEnumerable<ISearchIndexer> searchIndexers,
+        ILogger<DefaultGlobalSearchIndexer> logger)
+    {
+        _searchIndexers = searchIndexers;
+        _logger = logger;
+    }
+
+    public async Task Index(string applicationId)
+    {
+        // Indexers run one at a time in enumeration order; each awaits completion before the next
+        // starts, so a slow indexer delays all later ones.
+        foreach (var searchIndexer in _searchIndexers)
+        {
+            // A failure in one indexer is logged and swallowed so the remaining indexers still
+            // run; callers never see these exceptions.
+            try
+            {
+                await searchIndexer.Index(applicationId);
+            }
+            catch (Exception e)
+            {
+                _logger.LogError(e, $"Type {searchIndexer.GetType()} index error");
+            }
+        }
+    }
+}
