@@ -19,13 +19,22 @@ using var services = new ServiceCollection()
     .BuildServiceProvider();
 await services.GetRequiredService<IGlobalSearchIndexer>().Index(args[0]);
 
-class ArgumentsIndexer(IKeywordsParser keywordsParser, IEnumerable<string> html) : ISearchIndexer
+class ArgumentsIndexer : ISearchIndexer
 {
+    private readonly IKeywordsParser _keywordsParser;
+    private readonly IEnumerable<string> _html;
+
+    public ArgumentsIndexer(IKeywordsParser keywordsParser, IEnumerable<string> html)
+    {
+        _keywordsParser = keywordsParser;
+        _html = html;
+    }
+
     public async Task Index(string applicationId)
     {
-        foreach (var input in html)
+        foreach (var input in _html)
         {
-            Console.WriteLine($"{applicationId}: {await keywordsParser.ExtractKeywords(input)}");
+            Console.WriteLine($"{applicationId}: {await _keywordsParser.ExtractKeywords(input)}");
         }
     }
 }
